@@ -2,6 +2,7 @@
 
 using System.Xml;
 using System;
+using System.Collections.Generic;
 using CFDLib.Entities.CartaPorte20;
 using CFDLib.Entities.Cfd33;
 using CFDLib.Entities.CCE11;
@@ -13,6 +14,19 @@ namespace CFDLib
     public partial class CFD40
     {
         #region CFDI 4.0 - Funciones internas de generacion de cadena original
+
+        private List<string> valoresCadena = new List<string>();
+
+        //Cadena original en la forma del SAT: ||v1|v2|...||
+        public string CadenaOriginal
+        {
+            get { return "||" + string.Join("|", valoresCadena) + "||"; }
+        }
+
+        private void AddToList(string value)
+        {
+            valoresCadena.Add(value);
+        }
 
         private int CantidadTransporte20(Comprobante comprobante)
         {

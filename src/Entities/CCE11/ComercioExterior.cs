@@ -1,0 +1,6 @@
+namespace CFDLib.Entities.CCE11
+{
+    public class ComercioExterior
+    {
+    }
+}
